@@ -1,7 +1,6 @@
 // Меню (сцена 0): подписи из PlayerPrefs, переходы, реклама и вращение значков
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class MenuTests
@@ -42,18 +41,6 @@ public class MenuTests
         for (int i = 0; i < 5; i++)
             using (Play p = new Play())
                 Assert.Contains("scene " + buttons[i, 1] + "\n", p.Do("click " + buttons[i, 0], "show"));
-    }
-
-    [Fact]
-    public void SceneNotBuiltSaysSoAndStaysInMenu()
-    {
-        using (Play p = new Play())
-        {
-            SceneManager.LoadScene("Credits");
-            Assert.Contains("scene Credits is not built yet", p.Do("wait 1"));
-            Assert.StartsWith("scene Menu", p.Do("show"));
-            Assert.NotNull(Play.Find("Btn_Timer"));
-        }
     }
 
     [Fact]

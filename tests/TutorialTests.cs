@@ -157,7 +157,7 @@ public class TutorialTests
                 Transform face = Play.Find(centre["WGRBOY".IndexOf(data[move - 1][0])]).transform;
                 Assert.Equal(move, Play.Alg().num);
                 Assert.Equal(move, PlayerPrefs.GetInt("varCountTurnSide"));
-                Assert.Equal((move - 1) + "/" + data.Count, Play.Text("Count"));
+                Assert.Equal(move + "/" + data.Count, Play.Text("Count"));
                 Assert.Equal(8, Enumerable.Range(0, face.childCount).Count(i => face.GetChild(i).name.StartsWith("Cube")));
                 Assert.False(TurnOver());
                 while (!TurnOver())
@@ -213,13 +213,17 @@ public class TutorialTests
             int num = Play.Alg().num;
             Assert.True(TurnOver());
             Dictionary<GameObject, string> names = Enumerable.Range(1, 26).Select(i => Play.Find("Cube_0" + i.ToString("00"))).ToDictionary(c => c, c => c.name);
+            string total = "/" + Play.Solver().Data.Count;
+            Assert.Equal(num + total, Play.Text("Count"));
             p.Do("click Next");
             Assert.Equal(num + 1, Play.Alg().num);
+            Assert.Equal(num + 1 + total, Play.Text("Count"));
             Assert.False(Play.Interactable("Next"));
             p.Do("wait 200");
             Assert.True(Play.Interactable("Next"));
             p.Do("click Back", "wait 200");
             Assert.Equal(num, Play.Alg().num);
+            Assert.Equal(num + total, Play.Text("Count"));
             Assert.All(names, n => Assert.Equal(n.Value, n.Key.name));
             p.Do("click Play", "wait 200");
             Assert.True(Play.Alg().num > num);
@@ -283,6 +287,7 @@ public class TutorialTests
             p.PlayToEnd();
             int turns = PlayerPrefs.GetInt("varCountTurnSide");
             Assert.Equal(Play.Alg().Data_count, turns);
+            Assert.Equal(turns + "/" + turns, Play.Text("Count"));
             Assert.Equal(1, PlayerPrefs.GetInt("varCountCollectCube"));
             Assert.Equal("Replay", ChildText("Menu Replay 1(Clone)", 0));
             Assert.Contains("ad: video shown", p.Do("click Replay"));

@@ -701,7 +701,6 @@ public class FromCub_In_Alg : MonoBehaviour
 
 
 
-                GameObject.Find("Canvas").GetComponent<Counter>().Update_Counter();
                 if (count >= 1)
                 {
                     Delete_parant(ref storona);
@@ -772,6 +771,7 @@ public class FromCub_In_Alg : MonoBehaviour
                     count++;
 
                 }
+                GameObject.Find("Canvas").GetComponent<Counter>().Update_Counter();
                 num++;
             }
             if (num >= cub.Data.Count)
@@ -800,7 +800,6 @@ public class FromCub_In_Alg : MonoBehaviour
 
 
 
-                GameObject.Find("Canvas").GetComponent<Counter>().Update_Counter();
                 if (count >= 1)
                 {
                     Delete_parant(ref storona);
@@ -872,6 +871,7 @@ public class FromCub_In_Alg : MonoBehaviour
                     Turn_Y("по");
                     count--;
                 }
+                GameObject.Find("Canvas").GetComponent<Counter>().Update_Counter();
 
             }
             if (num >= cub.Data.Count)
