@@ -45,8 +45,15 @@ public static class Host
         line = line.Trim();
         if (line == string.Empty)
             return;
-        string[] words = line.Split(' ');
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         string rest = line.Substring(words[0].Length).Trim();
+        // Числа команды: без них или с ошибкой в них команда не выполняется
+        if ((words[0] == "drag" && !Numbers(words, 1, 2)) || ((words[0] == "pinch" || words[0] == "wait") && !Numbers(words, 1, 1))
+            || (words[0] == "slide" && !Numbers(words, Math.Max(2, words.Length - 1), 1)))
+        {
+            Console.WriteLine("bad numbers: " + line);
+            return;
+        }
         switch (words[0])
         {
             case "click":
@@ -71,7 +78,7 @@ public static class Host
                 Input.keys.Add(rest);
                 break;
             case "slide":
-                Slide(rest.Substring(0, rest.LastIndexOf(' ')), Number(words[words.Length - 1]));
+                Slide(rest.Substring(0, rest.LastIndexOf(' ')).Trim(), Number(words[words.Length - 1]));
                 break;
             case "wait":
                 for (int i = 1; i < Number(words[1]); i++)
@@ -90,6 +97,14 @@ public static class Host
     static float Number(string text)
     {
         return float.Parse(text, CultureInfo.InvariantCulture);
+    }
+
+    static bool Numbers(string[] words, int from, int count)
+    {
+        bool ok = words.Length >= from + count;
+        for (int i = from; ok && i < from + count; i++)
+            ok = float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+        return ok;
     }
 
     static GameObject Find(string name)

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using Cubik;
 using UnityEngine;
 using Xunit;
@@ -74,13 +73,6 @@ public class Play : IDisposable
         File.Delete(Prefs);
     }
 
-    // Решатель сдаётся, когда меняется секунда: собираем в начале секунды
-    public static void EarlyInSecond()
-    {
-        while (DateTime.Now.Millisecond > 100)
-            Thread.Sleep(5);
-    }
-
     internal static Cub Scrambled()
     {
         Cub cub = new Cub();
@@ -90,7 +82,7 @@ public class Play : IDisposable
     }
 
     // Цвет каждой грани Cub в сцене Tutorial (центры NewCubCenter)
-    public static readonly string[] FaceColour = { "White", "Blue", "Red", "Green", "Orange", "Yellow" };
+    public static readonly string[] FaceColour = { "White", "Green", "Red", "Blue", "Orange", "Yellow" };
 
     public static FromCub_In_Alg Alg()
     {
@@ -147,7 +139,6 @@ public class Play : IDisposable
     {
         Do("wait 40");
         Paint(cub);
-        EarlyInSecond();
         Do("click Start");
     }
 
@@ -158,7 +149,7 @@ public class Play : IDisposable
         for (int i = 0; i < 300 && Find("Ad1(Clone)") == null; i++)
             Do("wait 1");
         Do("tap 0 0");
-        while (Alg().num == 0)
+        for (int i = 0; i < 300 && Alg().num == 0; i++)
             Do("wait 1");
     }
 

@@ -47,7 +47,7 @@ public class ScenesTests
         {
             Assert.Equal("Start", Play.Text("Time"));
             p.Do("click timer", "wait 150");
-            Assert.StartsWith("00 : 01 : 5", Play.Text("Time"));
+            Assert.Equal("00 : 03 : 02", Play.Text("Time"));
             p.Do("click timer");
             string stopped = Play.Text("Time");
             p.Do("wait 50");

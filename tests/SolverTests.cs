@@ -6,7 +6,6 @@ public class SolverTests
 {
     static bool Solve(Cub cub)
     {
-        Play.EarlyInSecond();
         return cub.Krest_White() && cub.Side_first() && cub.White_side() && cub.Two_line()
             && cub.Krest_Yellow() && cub.Yellow_side() && cub.Yellow_side_on_side() && cub.Yellow_side_on_angle();
     }
@@ -26,6 +25,17 @@ public class SolverTests
         for (int f = 0; f < 6; f++)
             foreach (int colour in copy.storona[f])
                 Assert.Equal(f, colour);
+    }
+
+    [Fact]
+    public void WhiteEdgeFlippedOppositeTheGapGoesInWithThreeTurns()
+    {
+        Cub cub = new Cub();
+        cub.TurnPoCh(1, false);
+        cub.TurnPoCh(0, false);
+        cub.TurnPoCh(4, false);
+        Assert.True(cub.Krest_White());
+        Assert.Equal(new[] { "Oпр", "Wпр", "Gпр" }, cub.Data);
     }
 
     [Fact]

@@ -26,7 +26,7 @@ public class TutorialTests
         using (Play p = new Play("Tutorial"))
         {
             Dictionary<int, string> centres = new Dictionary<int, string>
-                { { 24, "Red" }, { 25, "Orange" }, { 26, "White" }, { 27, "Yellow" }, { 28, "Green" }, { 29, "Blue" } };
+                { { 24, "Red" }, { 25, "Orange" }, { 26, "White" }, { 27, "Yellow" }, { 28, "Blue" }, { 29, "Green" } };
             for (int i = 0; i < 54; i++)
             {
                 Assert.Equal(centres.GetValueOrDefault(i, "Grey"), Play.Material(Play.Plane(i)));
@@ -48,11 +48,11 @@ public class TutorialTests
             Assert.Equal("Grey", Play.Material("Plane_012"));
             p.Do("wait 40", "tap Plane_012", "tap Plane_029", "tap Plane_025");
             Assert.Equal("Red", Play.Material("Plane_012"));
-            Assert.Equal("Blue", Play.Material("Plane_029"));
+            Assert.Equal("Green", Play.Material("Plane_029"));
             Assert.Equal("Red", Play.Material("Plane_025"));
             Assert.NotEqual(0, Play.Find("Color R").transform.rotation.eulerAngles.z);
-            p.Do("click Green", "tap Plane_029", "tap Plane_024", "tap Plane_026", "tap Plane_027");
-            Assert.Equal("Green", Play.Material("Plane_029"));
+            p.Do("click Blue", "tap Plane_029", "tap Plane_024", "tap Plane_026", "tap Plane_027");
+            Assert.Equal("Blue", Play.Material("Plane_029"));
             Assert.Equal("Red", Play.Material("Plane_024"));
             Assert.Equal("White", Play.Material("Plane_026"));
             Assert.Equal("Yellow", Play.Material("Plane_027"));
@@ -79,8 +79,12 @@ public class TutorialTests
     {
         using (Play p = new Play())
         {
-            p.Do("click Btn_Tutorial", "wait 40", "click Start");
+            p.Do("click Btn_Tutorial", "wait 40");
+            Vector3 position = new Vector3(540, 960, 0);
+            Play.Find("Canvas").GetComponent<Error>().error_position = position;
+            p.Do("click Start");
             Assert.StartsWith("Oops", ChildText("err1(Clone)", 2));
+            Assert.Equal(position, Play.Find("err1(Clone)").transform.position);
             Assert.False(Play.Interactable("Start"));
             p.Do("tap 0 0");
             Assert.Null(Play.Find("err1(Clone)"));

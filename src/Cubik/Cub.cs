@@ -12,6 +12,7 @@ namespace Cubik
         private const bool Log_developer = false;
         private const bool Count_null = false;
         private string Time_start;
+        private DateTime Time_begin;
         int Count_turn;
         private const int W = 0;
         private const int G = 1;
@@ -259,17 +260,17 @@ namespace Cubik
             return false;
 
         }
-        //Таймер
+        //Таймер: целые секунды с начала сборки, сборка сдаётся через секунду
         public string Get_Time_now()
         {
-            string lok = DateTime.Now.ToLongTimeString();
+            string lok = ((int)(DateTime.Now - Time_begin).TotalSeconds).ToString();
             return lok;
         }
         //Быстрая рандомиция
         public void Randomaizer(int count)
         {
             Random randStr = new Random();
-            Random random = new Random();
+            Random random = new Random(randStr.Next());
             for (int i = 0; i < count; i++)
             {
                 int RANDOM_STORONA = randStr.Next(0, 6);
@@ -302,6 +303,7 @@ namespace Cubik
         //Для сборки программы
         public bool Krest_White()
         {
+            Time_begin = DateTime.Now;
             Time_start = Get_Time_now();
             Count_turn = 0;
             while (!Krest_is_finish(W))
@@ -435,7 +437,7 @@ namespace Cubik
                     TurnPoCh(storona1);
                     TurnPoCh(storona1);
                 }
-                else if (storona[storona3][y2_3, x2_3] == W)
+                else if (storona[storona2][y2_3, x2_3] == W)
                 {
                     TurnPrCh(storona2);
                     TurnPrCh(W);
@@ -498,7 +500,7 @@ namespace Cubik
                 }
                 else
                 {
-                    break;
+                    return false;
                 }
 
             }
@@ -771,6 +773,7 @@ return true;
                     {
                         Console.Write("НЕ выбран ни один из вариантов");
                         Print(true);
+                        return false;
                     }
 
                 }
@@ -948,7 +951,7 @@ return true;
                     TurnPrCh(Y);
                     flip_flop(storona_3, Y, "Po");
                 }
-                else if (storona[storona_4][x, y] == storona_3 && storona[storona_5][n, v] == storona_4 && time1 >= 2)
+                else if (storona[storona_4][x, y] == storona_3 && storona[storona_5][n, v] == storona_2 && time1 >= 2)
                 {
                     flip_flop(storona_5, Y, "Pr");
                     TurnPoCh(Y);
@@ -1075,7 +1078,7 @@ return true;
                 if (Time_start != Get_Time_now())
                     return false;
                 if (storona[Y][0, 0] != Y)
-                    while (storona[Y][0, 0] != Y)
+                    while (storona[Y][0, 0] != Y && Time_start == Get_Time_now())
                          Pif_paf1(W, G);
                 else
                      TurnPoCh(Y);

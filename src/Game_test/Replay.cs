@@ -53,7 +53,7 @@ public class Replay : MonoBehaviour
     public void Open_menu_Replay_foo()
     {
         Instantiate(menuReplay, GameObject.Find("Canvas").transform, false);
-        menuReplay.transform.position = new Vector3(0, 0, 0);
+        GameObject.Find(menuReplay.name + "(Clone)").transform.position = new Vector3(0, 0, 0);
 
         Name_menu = menuReplay.name;
 

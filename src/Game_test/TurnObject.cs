@@ -81,7 +81,7 @@ public class TurnObject : MonoBehaviour
             }
             else if (сторона_вращения == "пр")
             {
-                if (-currentAngle + step <= (-rot+ fullstep))
+                if (-currentAngle - step <= (-rot+ fullstep))
                 {
                     step = rot - currentAngle;
                     switch (ось_вращения)

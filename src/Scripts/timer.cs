@@ -56,8 +56,8 @@ public class timer : MonoBehaviour
     {
         if (start)
         {
-            mil++;
-            if (mil == 100)
+            mil += (int)Math.Round(UnityEngine.Time.deltaTime * 100);
+            if (mil >= 100)
             {
                 mil = 0;
                 sec++;

@@ -38,11 +38,11 @@ public class AdBeforeStart : MonoBehaviour
         Instantiate(Ad[number_Ad], GameObject.Find("Ad").transform, false);
         Transform warning = GameObject.Find("Ad1(Clone)").transform.GetChild(2);
         warning.GetComponent<Text>().text =PlayerPrefs.GetString("Warning_before_starting");
-        Ad[number_Ad].transform.position= position_Ad;
+        GameObject.Find(name_Ad[number_Ad] + "(Clone)").transform.position= position_Ad;
     }
 
    
-    void FixedUpdate()
+    void Update()
     {
         if (Input.GetMouseButtonDown(0)&&is_Ad_create)
         {

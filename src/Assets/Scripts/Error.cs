@@ -34,10 +34,10 @@ public class Error : MonoBehaviour
             Transform tran = GameObject.Find("err2(Clone)").transform.GetChild(2);
             tran.GetComponent<Text>().text = PlayerPrefs.GetString("Error_2");//Заполнение ошибки текстом из PlayerPrefs
         }
-        arr_error[number_error].transform.position = error_position;
+        GameObject.Find(name_error[number_error] + "(Clone)").transform.position = error_position;
         Camera.main.GetComponent<CheckButtonClick>().BtnStart.GetComponent<Button>().interactable = false;
     }
-    private void FixedUpdate()
+    private void Update()
     {
         if (Input.GetMouseButtonDown(0) && is_error_create == true)
         {

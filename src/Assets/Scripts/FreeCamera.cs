@@ -58,7 +58,7 @@ public class FreeCamera : MonoBehaviour
         if (but == true)
         {
             but = !but;
-            GameObject.Find("CenterCam").transform.rotation = new Quaternion(0, 0, 0, 0);
+            GameObject.Find("CenterCam").transform.rotation = Quaternion.identity;
             Camera.main.transform.position = new Vector3(0, 7, 0);
             Camera.main.transform.rotation = new Quaternion(90, 0, 0, 90);
             GameObject.Find("Main Camera").transform.SetParent(GameObject.Find("CenterCam").transform);
@@ -67,7 +67,7 @@ public class FreeCamera : MonoBehaviour
         }
         else if (but == false)
         {
-            GameObject.Find("camera").transform.rotation = new Quaternion(0, 0, 0, 0);
+            GameObject.Find("camera").transform.rotation = Quaternion.identity;
             GameObject.Find("Main Camera").transform.SetParent(GameObject.Find("camera").transform);
             GameObject.Find("Directional Light").transform.SetParent(GameObject.Find("Main Camera").transform);
             Camera.main.transform.position = new Vector3(0, 7, 0);//Вернуть камеру

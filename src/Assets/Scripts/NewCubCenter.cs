@@ -28,11 +28,11 @@ public class NewCubCenter : MonoBehaviour
             }
         }
 
-        GameObject.Find(Plane + 29).GetComponent<Renderer>().material = Blue;
+        GameObject.Find(Plane + 29).GetComponent<Renderer>().material = Green;
 
         GameObject.Find(Plane + 24).GetComponent<Renderer>().material = Red;
 
-        GameObject.Find(Plane + 28).GetComponent<Renderer>().material = Green;
+        GameObject.Find(Plane + 28).GetComponent<Renderer>().material = Blue;
 
         GameObject.Find(Plane + 25).GetComponent<Renderer>().material = Orange;
 

@@ -635,7 +635,7 @@ public class FromCub_In_Alg : MonoBehaviour
     {
         if (Prepare_To_Start)
         {
-            GameObject.Find("camera").transform.rotation = new Quaternion(0, 0, 0, 0);
+            GameObject.Find("camera").transform.rotation = Quaternion.identity;
             GameObject.Find("Main Camera").transform.SetParent(GameObject.Find("camera").transform);
             GameObject.Find("Directional Light").transform.SetParent(GameObject.Find("Main Camera").transform);
 
@@ -688,7 +688,7 @@ public class FromCub_In_Alg : MonoBehaviour
     {
         if (Start)
         {
-            if (GameObject.Find("TurnObject").GetComponent<TurnObject>().поворот_завершен && num <= cub.Data.Count && ButtonPlay)
+            if (GameObject.Find("TurnObject").GetComponent<TurnObject>().поворот_завершен && num < cub.Data.Count && ButtonPlay)
             {
 
 
