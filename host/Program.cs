@@ -129,10 +129,9 @@ public static class Host
     // Нажатие мыши на один кадр: над объектом (через главную камеру) или в точке X Y
     static void Tap(string[] words, string rest)
     {
-        if (words.Length == 3 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
-            && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float y))
+        if (words.Length == 3 && Numbers(words, 1, 2))
         {
-            Input.mousePosition = new Vector3(x, y, 0);
+            Input.mousePosition = new Vector3(Number(words[1]), Number(words[2]), 0);
         }
         else
         {
