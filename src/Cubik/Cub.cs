@@ -323,10 +323,10 @@ namespace Cubik
                 int storona1_y3_1, storona1_x3_1, storona1_y4_1, storona1_x4_1;
                 if (storona[W][1, 0] != W)
                 {
-                    storona1 = 2;
-                    storona2 = 4;
-                    storona3 = 1;
-                    storona4 = 3;
+                    storona1 = R;
+                    storona2 = O;
+                    storona3 = G;
+                    storona4 = B;
                     storona1_y1_1 = 1;
                     storona1_x1_1 = 0;
                     storona1_y2_1 = 2;
@@ -338,10 +338,10 @@ namespace Cubik
                 }
                 else if (storona[W][0, 1] != W)
                 {
-                    storona1 = 3;
-                    storona2 = 1;
-                    storona3 = 2;
-                    storona4 = 4;
+                    storona1 = B;
+                    storona2 = G;
+                    storona3 = R;
+                    storona4 = O;
                     storona1_y1_1 = 2;
                     storona1_x1_1 = 1;
                     storona1_y2_1 = 1;
@@ -353,10 +353,10 @@ namespace Cubik
                 }
                 else if (storona[W][1, 2] != W)
                 {
-                    storona1 = 4;
-                    storona2 = 2;
-                    storona3 = 3;
-                    storona4 = 1;
+                    storona1 = O;
+                    storona2 = R;
+                    storona3 = B;
+                    storona4 = G;
                     storona1_y1_1 = 1;
                     storona1_x1_1 = 2;
                     storona1_y2_1 = 0;
@@ -368,10 +368,10 @@ namespace Cubik
                 }
                 else if (storona[W][2, 1] != W)
                 {
-                    storona1 = 1;
-                    storona2 = 3;
-                    storona3 = 4;
-                    storona4 = 2;
+                    storona1 = G;
+                    storona2 = B;
+                    storona3 = O;
+                    storona4 = R;
                     storona1_y1_1 = 0;
                     storona1_x1_1 = 1;
                     storona1_y2_1 = 1;
@@ -541,45 +541,45 @@ namespace Cubik
                     int pn = 1;
                     if (storona[O][br, pn] == O && storona[G][br, pn] == G)
                     {
-                        x = 1;
-                        z = 4;
-                        y = 3;
-                        v = 2;
+                        x = G;
+                        z = O;
+                        y = B;
+                        v = R;
                     }
                     else if (storona[G][br, pn] == G && storona[R][br, pn] == R)
                     {
-                        x = 2;
-                        z = 1;
-                        y = 4;
-                        v = 3;
+                        x = R;
+                        z = G;
+                        y = O;
+                        v = B;
                     }
                     else if (storona[R][br, pn] == R && storona[B][br, pn] == B)
                     {
-                        x = 3;
-                        z = 2;
-                        y = 1;
-                        v = 4;
+                        x = B;
+                        z = R;
+                        y = G;
+                        v = O;
                     }
                     else if (storona[B][br, pn] == B && storona[O][br, pn] == O)
                     {
-                        x = 4;
-                        z = 3;
-                        y = 2;
-                        v = 1;
+                        x = O;
+                        z = B;
+                        y = R;
+                        v = G;
                     }
                     else if (storona[R][br, pn] == R && storona[O][br, pn] == O)
                     {
-                        x = 3;
-                        z = 2;
-                        y = 1;
-                        v = 4;
+                        x = B;
+                        z = R;
+                        y = G;
+                        v = O;
                     }
                     else if (storona[B][br, pn] == B && storona[G][br, pn] == G)
                     {
-                        x = 2;
-                        z = 1;
-                        y = 4;
-                        v = 3;
+                        x = R;
+                        z = G;
+                        y = O;
+                        v = B;
                     }
                     else
                     {
@@ -623,8 +623,8 @@ return true;
                     block_2_8 = 2;
                     block_2_3 = 2;
                     block_2_4 = 0;
-                    storona_2 = 2;
-                    storona_1 = 3;
+                    storona_2 = R;
+                    storona_1 = B;
                     block_5_1 = 0;
                     block_5_2 = 0;
                     block_1 = 2;
@@ -633,8 +633,8 @@ return true;
                     block_5_4 = 2;
                     block_2_1 = 0;
                     block_2_2 = 2;
-                    storona_3 = 1;
-                    storona_4 = 4;
+                    storona_3 = G;
+                    storona_4 = O;
                 }
                 else if (storona[W][0, 2] != W || storona[B][0, 0] != B || storona[O][0, 2] != O)
                 {
@@ -646,8 +646,8 @@ return true;
                     block_2_6 = 2;
                     block_2_7 = 2;
                     block_2_8 = 0;
-                    storona_2 = 3;
-                    storona_1 = 4;
+                    storona_2 = B;
+                    storona_1 = O;
                     block_5_1 = 2;
                     block_5_2 = 0;
                     block_1 = 2;
@@ -656,8 +656,8 @@ return true;
                     block_5_4 = 2;
                     block_2_1 = 0;
                     block_2_2 = 0;
-                    storona_3 = 2;
-                    storona_4 = 1;
+                    storona_3 = R;
+                    storona_4 = G;
                 }
                 else if (storona[W][2, 2] != W || storona[O][0, 0] != O || storona[G][0, 2] != G)
                 {
@@ -669,8 +669,8 @@ return true;
                     block_2_6 = 0;
                     block_2_7 = 0;
                     block_2_8 = 0;
-                    storona_2 = 4;
-                    storona_1 = 1;
+                    storona_2 = O;
+                    storona_1 = G;
                     block_5_1 = 2;
                     block_5_2 = 2;
                     block_1 = 0;
@@ -679,8 +679,8 @@ return true;
                     block_5_4 = 0;
                     block_2_1 = 2;
                     block_2_2 = 0;
-                    storona_3 = 3;
-                    storona_4 = 2;
+                    storona_3 = B;
+                    storona_4 = R;
                 }
                 else if (storona[W][2, 0] != W || storona[G][0, 0] != G || storona[R][0, 2] != R)
                 {
@@ -692,8 +692,8 @@ return true;
                     block_2_6 = 0;
                     block_2_7 = 0;
                     block_2_8 = 2;
-                    storona_2 = 1;
-                    storona_1 = 2;
+                    storona_2 = G;
+                    storona_1 = R;
                     block_5_1 = 0;
                     block_5_2 = 2;
                     block_1 = 0;
@@ -702,8 +702,8 @@ return true;
                     block_5_4 = 0;
                     block_2_1 = 2;
                     block_2_2 = 2;
-                    storona_3 = 4;
-                    storona_4 = 3;
+                    storona_3 = O;
+                    storona_4 = B;
                 }
                 else
                 {
@@ -807,10 +807,10 @@ return true;
                     return false;
                 if ((storona[O][x, y] != O || storona[O][n, v] != O || storona[G][n, v] != G || storona[B][x, y] != B) && time == 0)
                 { //1
-                    storona_2 = 3;
-                    storona_3 = 4;
-                    storona_4 = 1;
-                    storona_5 = 2;
+                    storona_2 = B;
+                    storona_3 = O;
+                    storona_4 = G;
+                    storona_5 = R;
                     y1 = 2;
                     y2 = 1;
                     y3 = 1;
@@ -822,10 +822,10 @@ return true;
                 }
                 else if ((storona[G][x, y] != G || storona[G][n, v] != G || storona[R][n, v] != R || storona[O][x, y] != O) && time == 1)
                 {//2
-                    storona_2 = 4;
-                    storona_3 = 1;
-                    storona_4 = 2;
-                    storona_5 = 3;
+                    storona_2 = O;
+                    storona_3 = G;
+                    storona_4 = R;
+                    storona_5 = B;
                     y1 = 1;
                     y2 = 2;
                     y3 = 0;
@@ -837,10 +837,10 @@ return true;
                 }
                 else if ((storona[R][x, y] != R || storona[R][n, v] != R || storona[B][n, v] != B || storona[G][x, y] != G) && time == 2)
                 { //3
-                    storona_2 = 1;
-                    storona_3 = 2;
-                    storona_4 = 3;
-                    storona_5 = 4;
+                    storona_2 = G;
+                    storona_3 = R;
+                    storona_4 = B;
+                    storona_5 = O;
                     y1 = 0;
                     y2 = 1;
                     y3 = 1;
@@ -852,10 +852,10 @@ return true;
                 }
                 else if ((storona[B][x, y] != B || storona[B][n, v] != B || storona[O][n, v] != O || storona[R][x, y] != R) && time == 3)
                 { //4
-                    storona_2 = 2;
-                    storona_3 = 3;
-                    storona_4 = 4;
-                    storona_5 = 1;
+                    storona_2 = R;
+                    storona_3 = B;
+                    storona_4 = O;
+                    storona_5 = G;
                     y1 = 1;
                     y2 = 0;
                     y3 = 2;
@@ -1177,7 +1177,7 @@ return true;
             int yellow_y = 0;
             int yellow_x = 2;
             int edge = Y;
-            int yellow_side = 0;
+            int yellow_side = W;
             while (Cub_is_finish() == false)
             {
                 if (Time_start != Get_Time_now())
