@@ -91,21 +91,21 @@ namespace Cubik
         //Поворот по часовой стрелке
         public void TurnPoCh(int st, bool flag_log = true, bool log = false)
         {
-            Char propsr = '.';
+            Char letter = '.';
             switch (st)
             {
-                case W: propsr = 'W'; break;
-                case G: propsr = 'G'; break;
-                case R: propsr = 'R'; break;
-                case B: propsr = 'B'; break;
-                case O: propsr = 'O'; break;
-                case Y: propsr = 'Y'; break;
+                case W: letter = 'W'; break;
+                case G: letter = 'G'; break;
+                case R: letter = 'R'; break;
+                case B: letter = 'B'; break;
+                case O: letter = 'O'; break;
+                case Y: letter = 'Y'; break;
             }
             if (flag_log == true)
             {
                 Count_turn++;
-                LOG((Count_turn) + ".\t" + propsr + "\tпо часовой", true);
-                Data.Add(propsr + "по");
+                LOG((Count_turn) + ".\t" + letter + "\tпо часовой", true);
+                Data.Add(letter + "по");
             }
             int swap = storona[st][1, 0];
             storona[st][1, 0] = storona[st][2, 1];
@@ -232,19 +232,19 @@ namespace Cubik
         //Поворот против часовой стрелки
         public void TurnPrCh(int st, bool log = false)
         {
-            Char propsr = '.';
+            Char letter = '.';
             switch (st)
             {
-                case W: propsr = 'W'; break;
-                case G: propsr = 'G'; break;
-                case R: propsr = 'R'; break;
-                case B: propsr = 'B'; break;
-                case O: propsr = 'O'; break;
-                case Y: propsr = 'Y'; break;
+                case W: letter = 'W'; break;
+                case G: letter = 'G'; break;
+                case R: letter = 'R'; break;
+                case B: letter = 'B'; break;
+                case O: letter = 'O'; break;
+                case Y: letter = 'Y'; break;
             }
             Count_turn++;
-            Data.Add(propsr + "пр");
-            LOG((Count_turn) + ".\t" + propsr + "\tпротив часовой", true);
+            Data.Add(letter + "пр");
+            LOG((Count_turn) + ".\t" + letter + "\tпротив часовой", true);
             TurnPoCh(st, false);
             TurnPoCh(st, false);
             TurnPoCh(st, false);
