@@ -263,8 +263,7 @@ namespace Cubik
         //Таймер: целые секунды с начала сборки, сборка сдаётся через секунду
         public string Get_Time_now()
         {
-            string lok = ((int)(DateTime.Now - Time_begin).TotalSeconds).ToString();
-            return lok;
+            return ((int)(DateTime.Now - Time_begin).TotalSeconds).ToString();
         }
         //Быстрая рандомиция
         public void Randomaizer(int count)

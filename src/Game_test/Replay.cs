@@ -21,8 +21,7 @@ public class Replay : MonoBehaviour
             yield return new WaitForSeconds(0.25f);
         }
 
-        ShowAdPlacementContent ad = null;
-        ad = Monetization.GetPlacementContent(placementId) as ShowAdPlacementContent;
+        ShowAdPlacementContent ad = Monetization.GetPlacementContent(placementId) as ShowAdPlacementContent;
 
         if (ad != null)
         {

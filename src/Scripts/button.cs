@@ -32,8 +32,7 @@ public class button : MonoBehaviour
         {
             yield return new WaitForSeconds(0.25f);
         }
-        ShowAdPlacementContent ad = null;
-        ad = Monetization.GetPlacementContent(placementId) as ShowAdPlacementContent;
+        ShowAdPlacementContent ad = Monetization.GetPlacementContent(placementId) as ShowAdPlacementContent;
         if (ad != null)
         {
             ad.Show();

@@ -81,7 +81,6 @@ public class NewCub : MonoBehaviour
     }
     public void BoxCollider()
     {
-        GameObject cube2 = GameObject.Find("kub2.0");
         for (int i = 0; i <=53; i++) {
             if (i == 0)
             {

@@ -619,8 +619,7 @@ public class FromCub_In_Alg : MonoBehaviour
     // Убираем родительный обьект
     void Delete_parant(ref GameObject[] storona)
     {
-        GameObject cube2 = GameObject.Find("kub2.0");
-        Transform cub = cube2.transform;
+        Transform cub = GameObject.Find("kub2.0").transform;
         for (int i = 0; i < 9; i++)
         {
             storona[i].transform.SetParent(cub);

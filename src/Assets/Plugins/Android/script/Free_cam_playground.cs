@@ -57,8 +57,6 @@ public class Free_cam_playground : MonoBehaviour
 			x0 = x0 - x;
 			x = 0;
 			y = 0;
-			float z = 10;
-			float t = 0;
 			float dx0 = Input.GetTouch(0).deltaPosition.x;
 			float dy0 = Input.GetTouch(0).deltaPosition.y;
 			float dx1 = Input.GetTouch(1).deltaPosition.x;
