@@ -11,7 +11,7 @@ public class Back_script : MonoBehaviour
     {
         //При нажатии на Btn_back мы вызываем функцию Back_menu
         Transform child = Btn_Back.transform.GetChild(0);
-        child.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetString("Btn_back"));
+        child.GetComponent<Text>().text = PlayerPrefs.GetString("Btn_back");
         Btn_Back.onClick.AddListener(Back_menu);
     }
     void Back_menu()

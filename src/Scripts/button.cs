@@ -58,16 +58,16 @@ public class button : MonoBehaviour
 
         //Подписи кнопок берём из PlayerPrefs
         Transform child = Btn_Playground.transform.GetChild(0);
-        child.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetString("Btn_menu_playground", "Playground"));
+        child.GetComponent<Text>().text = PlayerPrefs.GetString("Btn_menu_playground", "Playground");
 
         child = Btn_Tutorial.transform.GetChild(0);
-        child.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetString("Btn_menu_tutorial" , "RubikSolver"));
+        child.GetComponent<Text>().text = PlayerPrefs.GetString("Btn_menu_tutorial" , "RubikSolver");
 
         child = Btn_Statistic.transform.GetChild(0);
-        child.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetString("Btn_menu_statistics","Statistics"));
+        child.GetComponent<Text>().text = PlayerPrefs.GetString("Btn_menu_statistics","Statistics");
 
         child = Btn_Timer.transform.GetChild(0);
-        child.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetString("Btn_menu_timer", "Timer"));
+        child.GetComponent<Text>().text = PlayerPrefs.GetString("Btn_menu_timer", "Timer");
 
         // Ниже назначение начального позиции кнопке (Button (setting)) в зависимости от размера экрана
         GameObject.Find("Button (setting)").transform.position = new Vector3(Screen.width / 1.15f, Screen.height / 1.08f, 0);
