@@ -14,7 +14,7 @@ public class Error : MonoBehaviour
         name_error = new string[count_error];
         for (int i = 0; i < count_error; ++i) //Получение имен префабов
         {
-            name_error[i] = arr_error[i].name; ;
+            name_error[i] = arr_error[i].name;
         }
         is_error_create = false;
     }
