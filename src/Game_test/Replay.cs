@@ -49,7 +49,7 @@ public class Replay : MonoBehaviour
 
     bool MenuOpen = false;
 
-    public void Open_menu_Replay_foo()
+    public void Open_menu_Replay()
     {
         Instantiate(menuReplay, GameObject.Find("Canvas").transform, false);
         GameObject.Find(menuReplay.name + "(Clone)").transform.position = new Vector3(0, 0, 0);

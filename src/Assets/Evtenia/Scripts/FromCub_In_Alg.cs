@@ -670,7 +670,7 @@ public class FromCub_In_Alg : MonoBehaviour
 
 
 
-            GameObject.Find("Canvas").GetComponent<Replay>().Open_menu_Replay_foo();
+            GameObject.Find("Canvas").GetComponent<Replay>().Open_menu_Replay();
             
             Open_Menu_replay = false;
         }
