@@ -13,9 +13,9 @@ public class timer : MonoBehaviour
     public Button GO;
     public Button Res;
 
-    string one = string.Empty;
-    string two = string.Empty;
-    string three = string.Empty;
+    string text_min = string.Empty;
+    string text_sec = string.Empty;
+    string text_mil = string.Empty;
 
     void Start()
     {
@@ -69,30 +69,30 @@ public class timer : MonoBehaviour
             }
             if (min >= 10)
             {
-                one = Convert.ToString(min);
+                text_min = Convert.ToString(min);
             }
             else
             {
-                one = "0" + Convert.ToString(min);
+                text_min = "0" + Convert.ToString(min);
             }
             if (sec >= 10)
             {
-                two = " : " + Convert.ToString(sec);
+                text_sec = " : " + Convert.ToString(sec);
             }
             else
             {
-                two = " : 0" + Convert.ToString(sec);
+                text_sec = " : 0" + Convert.ToString(sec);
             }
             if (mil >= 10)
             {
-                three = " : " + Convert.ToString(mil);
+                text_mil = " : " + Convert.ToString(mil);
             }
             else
             {
-                three = " : 0" + Convert.ToString(mil);
+                text_mil = " : 0" + Convert.ToString(mil);
             }
 
-            Time.text = one + two + three;
+            Time.text = text_min + text_sec + text_mil;
         }
     }
 }
