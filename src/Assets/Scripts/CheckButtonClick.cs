@@ -14,7 +14,7 @@ public class CheckButtonClick : MonoBehaviour
 
 
     bool Anim_activ_UserCub;
-    bool Plane_activ_yserCub;
+    bool Plane_activ_UserCub;
     float _startPosLeft, _startPosRight, _startPosUp, _startPosDown, _endPosLeft, _endPosRight, _endPosUp, _endPosDown,
           _startCamY, _startCamZ, _endCamY, _endCamZ;
 
@@ -123,7 +123,7 @@ public class CheckButtonClick : MonoBehaviour
 
             if (Cam.transform.position == new Vector3(Cam.transform.position.x, _endCamY, _endCamZ))
             {
-                Plane_activ_yserCub = true;
+                Plane_activ_UserCub = true;
                 Anim_activ_UserCub = false;
                 Button_on();
                 T = 0;
